@@ -47,7 +47,7 @@ public class BugHandler : Form {
         this.txtDetails.ReadOnly = true;
         this.txtDetails.ScrollBars = ScrollBars.Both;
         this.txtDetails.Size = new Size(457, 160);
-        this.txtDetails.TabIndex = 1;
+        this.txtDetails.TabIndex = 2;
         this.txtDetails.WordWrap = false;
         // 
         // cmdClose
@@ -56,7 +56,7 @@ public class BugHandler : Form {
         this.cmdClose.Location = new Point(372, 228);
         this.cmdClose.Name = "cmdClose";
         this.cmdClose.Size = new Size(100, 28);
-        this.cmdClose.TabIndex = 2;
+        this.cmdClose.TabIndex = 1;
         this.cmdClose.Text = "Close";
         this.cmdClose.UseVisualStyleBackColor = true;
         // 
