@@ -99,6 +99,9 @@ public class Main : Form {
         this.txtLyricSong.Clear();
         this.txtLyricText.Clear();
         this.picAlbumArt.ImageLocation = string.Empty;
+        // Mono keeps a cover already loaded when ImageLocation is emptied, so the picture is
+        // cleared as well.
+        this.picAlbumArt.Image = null;
         this.txtLyricTrackId.Clear();
         this.txtLyricTrackChecksum.Clear();
         // Clearing Tag, track id and checksum makes the correct-URL button report "No song to
@@ -199,6 +202,7 @@ public class Main : Form {
                 this.txtLyricSong.Text = this.dataGridViewLyrics.SelectedRows[0].Cells[5].Value.ToString();
                 this.txtLyricText.Text = string.Empty;
                 this.picAlbumArt.ImageLocation = string.Empty;
+                this.picAlbumArt.Image = null;
             }
 
             this.Cursor = Cursors.Default;

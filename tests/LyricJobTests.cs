@@ -83,7 +83,7 @@ public class LyricJobTests : LyricService {
             Assert.Equal("The Static Owls", main.Get<TextBox>("txtLyricArtist").Text);
             Assert.Equal("Morning Bus", main.Get<TextBox>("txtLyricSong").Text);
             Assert.Equal("", main.Get<TextBox>("txtLyricText").Text);
-            Assert.Equal("", picture.ImageLocation);
+            Assert.Null(picture.Image);
 
             main.Pick(0);
             Assert.Equal("Night Shift", main.Get<TextBox>("txtLyricSong").Text);
