@@ -75,7 +75,7 @@ public class MainWindowTests {
         Ui.Run(() => {
             using var main = Ui.Open();
             var about = Ui.Dialogs(main.Get<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick, form => form.Get<Button>("cmdOk").PerformClick());
-            Assert.Equal("1.0.0", about.Single().Controls.Cast<Control>().Select(c => c.Text).Single(t => t.StartsWith("Version ")).Substring(8));
+            Assert.Equal("Version 1.0.0", about.Single().Get<Label>("lblVersion").Text);
             var support = Ui.Dialogs(main.Get<ToolStripMenuItem>("supportToolStripMenuItem").PerformClick, form => form.Get<Button>("cmdOk").PerformClick());
             Assert.Equal("http://127.0.0.1:8765/", support.Single().Get<TextBox>("txtServiceUrl").Text);
             Assert.All(about.Concat(support), form => Assert.False(form.Visible));
