@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -96,8 +97,7 @@ public class LyricJobTests : LyricService {
     public void ExportWritesArtistAndSongFileInThePickedFolder() {
         Ui.Run(() => {
             using var main = Search("juniper", "now/");
-            var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            var file = Path.Combine(folder, "Juniper Vale - Now_Then.txt");
+            var file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Juniper Vale - Now_Then.txt");
             void Export(Action click) {
                 File.Delete(file);
                 Ui.Dialogs(click, dialog => {
@@ -125,8 +125,8 @@ public class LyricJobTests : LyricService {
             Assert.True(update.Enabled);
             main.Get<TextBox>("txtLyricText").Text = "A corrected first line\r\nand a second";
             // The designer keeps Update hidden, so PerformClick would not click it.
-            var click = () => typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(update, new object[] { EventArgs.Empty });
-            Assert.Equal("The song was successfully sent to the server.", Ui.Dialogs(() => click()).Single().Text());
+            var onClick = typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Equal("The song was successfully sent to the server.", Ui.Dialogs(() => onClick.Invoke(update, new object[] { EventArgs.Empty })).Single().Text());
 
             using var again = Search("owls", "night");
             Assert.Equal("A corrected first line\r\nand a second", again.Get<TextBox>("txtLyricText").Text);
@@ -137,12 +137,12 @@ public class LyricJobTests : LyricService {
     public void CorrectUrlOpensTheSongPageInTheDefaultBrowser() {
         var log = Path.GetTempFileName();
         Environment.SetEnvironmentVariable("BROWSER_LOG", log);
-        System.Diagnostics.Process.Start("sh", Path.Combine(Ui.Root, "stubs", "browser.sh") + " --register").WaitForExit();
+        Process.Start("sh", Path.Combine(Ui.Root, "stubs", "browser.sh") + " --register").WaitForExit();
         Ui.Run(() => {
             using var main = Search("vale", "when");
             Assert.Empty(Ui.Dialogs(main.Get<Button>("cmdCorrectUrl").PerformClick));
+            Ui.WaitFor(() => new FileInfo(log).Length > 0);
         });
-        Ui.WaitFor(() => new FileInfo(log).Length > 0);
         Assert.Equal("http://127.0.0.1:8765/lyrics/Juniper_Vale/Say_%22When%22\n", File.ReadAllText(log));
     }
 
