@@ -188,14 +188,20 @@ public class Main : Form {
             // A lyric is fetched only when the row has a non-empty lyric id and a positive song
             // id; otherwise only artist and song from the grid are shown.
             if (!string.IsNullOrEmpty(lyricId) && lyricSongId > 0) {
-                this.mLyric = this.cle.GetLyric(lyricSongId, lyricId);
+                try {
+                    this.mLyric = this.cle.GetLyric(lyricSongId, lyricId);
 
-                this.txtLyricArtist.Text = this.mLyric.LyricArtist;
-                this.txtLyricSong.Text = this.mLyric.LyricSong;
-                // The service text uses bare "\n" breaks, which a multiline TextBox does not
-                // render as new lines; "\r\n" does.
-                this.txtLyricText.Text = this.mLyric.LyricName.Replace("\n", "\r\n");
-                this.picAlbumArt.ImageLocation = this.mLyric.LyricCovertArtUrl;
+                    this.txtLyricArtist.Text = this.mLyric.LyricArtist;
+                    this.txtLyricSong.Text = this.mLyric.LyricSong;
+                    // The service text uses bare "\n" breaks, which a multiline TextBox does not
+                    // render as new lines; "\r\n" does.
+                    this.txtLyricText.Text = this.mLyric.LyricName.Replace("\n", "\r\n");
+                    this.picAlbumArt.ImageLocation = this.mLyric.LyricCovertArtUrl;
+                } catch (Exception ex) {
+                    this.Cursor = Cursors.Default;
+                    var bug = new BugHandler(ex);
+                    bug.ShowDialog(this);
+                }
             } else {
                 // Get song info that have no lyrics
                 this.txtLyricArtist.Text = this.dataGridViewLyrics.SelectedRows[0].Cells[4].Value.ToString();

@@ -90,6 +90,14 @@ public class LyricJobTests : LyricService {
             Assert.Equal(4, main.Get<TextBox>("txtLyricText").Lines.Length);
             Ui.WaitFor(() => picture.Image?.Width == 100);
             Assert.Equal(100, picture.Image?.Width);
+
+            // With the service gone, picking a row with a lyric opens the error dialog.
+            main.Pick(1);
+            this.Dispose();
+            var error = Ui.Dialogs(() => main.Pick(0)).Single();
+            Assert.IsType<BugHandler>(error);
+            Assert.Contains("WebException", error.Get<TextBox>("txtDetails").Text);
+            Assert.Equal(Cursors.Default, main.Cursor);
         });
     }
 

@@ -139,7 +139,7 @@ public class LyricService : IDisposable {
     }
 
     public void Dispose() {
-        this.process.Kill();
+        if (!this.process.HasExited) this.process.Kill();
         this.process.WaitForExit();
     }
 }
