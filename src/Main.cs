@@ -333,11 +333,10 @@ public class Main : Form {
     /// Button to open browser for correct lyric text
     /// </summary>
     private void cmdCorrectUrl_Click(object sender, EventArgs e) {
-        var browser = GetDefaultBrowserPath();
-
         if (this.cmdCorrectUrl.Tag != null)
             // try-catch for start browser with url address
             try {
+                var browser = GetDefaultBrowserPath();
                 // Quotes in the URL become %22 so they cannot close the surrounding quotes and
                 // split it into extra browser arguments.
                 Process.Start(browser, "\"" + this.cmdCorrectUrl.Tag.ToString().Replace("\"", "%22") + "\"");
@@ -355,7 +354,7 @@ public class Main : Form {
     /// </summary>
     private static string GetDefaultBrowserPath() {
         var urlAssociation = @"htmlfile\shell\open\command";
-        var browserPath = Registry.ClassesRoot.OpenSubKey(urlAssociation, false);
+        using var browserPath = Registry.ClassesRoot.OpenSubKey(urlAssociation, false);
 
         // Get the default browser and return it
         var path = (string)browserPath.GetValue(null, null);

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ChartLyrics.Utility;
 using ChartLyricsLibrary;
+using Microsoft.Win32;
 using Xunit;
 
 namespace ChartLyrics.Tests;
@@ -145,9 +146,12 @@ public class LyricJobTests : LyricService {
     public void CorrectUrlOpensTheSongPageInTheDefaultBrowser() {
         var log = Path.GetTempFileName();
         Environment.SetEnvironmentVariable("BROWSER_LOG", log);
-        Process.Start("sh", Path.Combine(Ui.Root, "stubs", "browser.sh") + " --register").WaitForExit();
+        Registry.ClassesRoot.DeleteSubKeyTree("htmlfile", false);
         Ui.Run(() => {
             using var main = Search("vale", "when");
+            // With no default browser registered, the error dialog opens.
+            Assert.IsType<BugHandler>(Ui.Dialogs(main.Get<Button>("cmdCorrectUrl").PerformClick).Single());
+            Process.Start("sh", Path.Combine(Ui.Root, "stubs", "browser.sh") + " --register").WaitForExit();
             Assert.Empty(Ui.Dialogs(main.Get<Button>("cmdCorrectUrl").PerformClick));
             Ui.WaitFor(() => new FileInfo(log).Length > 0);
         });
