@@ -273,10 +273,10 @@ public class Main : Form {
             if (result == DialogResult.OK) {
                 path = folderDlg.SelectedPath;
 
-                // The writer is disposed when this block ends, which flushes the file.
-                using var sw = new StreamWriter(path + "/" + file);
-
                 try {
+                    // The writer is opened here, so a folder that can't be written is reported,
+                    // and disposed when this block ends, which flushes the file.
+                    using var sw = new StreamWriter(path + "/" + file);
                     sw.Write(this.txtLyricText.Text.Trim());
                 } catch (Exception ex) {
                     var bug = new BugHandler(ex);
