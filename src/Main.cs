@@ -30,11 +30,11 @@ public class Main : Form {
     private GroupBox groupBoxLyrics;
     private GroupBox groupBoxLyricInfo;
     private DataGridView dataGridViewLyrics;
-    private Label label1;
+    private Label lblLyricArtist;
     private TextBox txtLyricArtist;
     private TextBox txtLyricSong;
-    private Label label2;
-    private Label label3;
+    private Label lblLyricSong;
+    private Label lblLyricText;
     private TextBox txtLyricText;
     private MenuStrip menuStrip1;
     private ToolStripMenuItem fileToolStripMenuItem;
@@ -406,11 +406,11 @@ public class Main : Form {
         this.cmdClipboard = new Button();
         this.picAlbumArt = new PictureBox();
         this.txtLyricText = new TextBox();
-        this.label3 = new Label();
+        this.lblLyricText = new Label();
         this.txtLyricSong = new TextBox();
-        this.label2 = new Label();
+        this.lblLyricSong = new Label();
         this.txtLyricArtist = new TextBox();
-        this.label1 = new Label();
+        this.lblLyricArtist = new Label();
         this.menuStrip1 = new MenuStrip();
         this.fileToolStripMenuItem = new ToolStripMenuItem();
         this.exitToolStripMenuItem = new ToolStripMenuItem();
@@ -578,11 +578,11 @@ public class Main : Form {
         this.groupBoxLyricInfo.Controls.Add(this.cmdClipboard);
         this.groupBoxLyricInfo.Controls.Add(this.picAlbumArt);
         this.groupBoxLyricInfo.Controls.Add(this.txtLyricText);
-        this.groupBoxLyricInfo.Controls.Add(this.label3);
+        this.groupBoxLyricInfo.Controls.Add(this.lblLyricText);
         this.groupBoxLyricInfo.Controls.Add(this.txtLyricSong);
-        this.groupBoxLyricInfo.Controls.Add(this.label2);
+        this.groupBoxLyricInfo.Controls.Add(this.lblLyricSong);
         this.groupBoxLyricInfo.Controls.Add(this.txtLyricArtist);
-        this.groupBoxLyricInfo.Controls.Add(this.label1);
+        this.groupBoxLyricInfo.Controls.Add(this.lblLyricArtist);
         this.groupBoxLyricInfo.Font = new Font("Consolas", 9.75F, FontStyle.Italic, GraphicsUnit.Point, ((byte)(0)));
         this.groupBoxLyricInfo.Location = new Point(558, 31);
         this.groupBoxLyricInfo.Name = "groupBoxLyricInfo";
@@ -680,15 +680,15 @@ public class Main : Form {
         this.txtLyricText.Size = new Size(317, 342);
         this.txtLyricText.TabIndex = 6;
         // 
-        // label3
+        // lblLyricText
         // 
-        this.label3.AutoSize = true;
-        this.label3.Font = new Font("Consolas", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        this.label3.Location = new Point(11, 115);
-        this.label3.Name = "label3";
-        this.label3.Size = new Size(49, 15);
-        this.label3.TabIndex = 5;
-        this.label3.Text = "Lyric:";
+        this.lblLyricText.AutoSize = true;
+        this.lblLyricText.Font = new Font("Consolas", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.lblLyricText.Location = new Point(11, 115);
+        this.lblLyricText.Name = "lblLyricText";
+        this.lblLyricText.Size = new Size(49, 15);
+        this.lblLyricText.TabIndex = 5;
+        this.lblLyricText.Text = "Lyric:";
         // 
         // txtLyricSong
         // 
@@ -699,15 +699,15 @@ public class Main : Form {
         this.txtLyricSong.Size = new Size(208, 23);
         this.txtLyricSong.TabIndex = 4;
         // 
-        // label2
+        // lblLyricSong
         // 
-        this.label2.AutoSize = true;
-        this.label2.Font = new Font("Consolas", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        this.label2.Location = new Point(11, 67);
-        this.label2.Name = "label2";
-        this.label2.Size = new Size(42, 15);
-        this.label2.TabIndex = 3;
-        this.label2.Text = "Song:";
+        this.lblLyricSong.AutoSize = true;
+        this.lblLyricSong.Font = new Font("Consolas", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.lblLyricSong.Location = new Point(11, 67);
+        this.lblLyricSong.Name = "lblLyricSong";
+        this.lblLyricSong.Size = new Size(42, 15);
+        this.lblLyricSong.TabIndex = 3;
+        this.lblLyricSong.Text = "Song:";
         // 
         // txtLyricArtist
         // 
@@ -718,15 +718,15 @@ public class Main : Form {
         this.txtLyricArtist.Size = new Size(208, 23);
         this.txtLyricArtist.TabIndex = 2;
         // 
-        // label1
+        // lblLyricArtist
         // 
-        this.label1.AutoSize = true;
-        this.label1.Font = new Font("Consolas", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-        this.label1.Location = new Point(11, 31);
-        this.label1.Name = "label1";
-        this.label1.Size = new Size(56, 15);
-        this.label1.TabIndex = 1;
-        this.label1.Text = "Artist:";
+        this.lblLyricArtist.AutoSize = true;
+        this.lblLyricArtist.Font = new Font("Consolas", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        this.lblLyricArtist.Location = new Point(11, 31);
+        this.lblLyricArtist.Name = "lblLyricArtist";
+        this.lblLyricArtist.Size = new Size(56, 15);
+        this.lblLyricArtist.TabIndex = 1;
+        this.lblLyricArtist.Text = "Artist:";
         // 
         // menuStrip1
         // 
