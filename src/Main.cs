@@ -257,7 +257,6 @@ public class Main : Form {
     private void SaveLyricToTextFile() {
         if (!string.IsNullOrEmpty(this.txtLyricText.Text.Trim())) {
             var folderDlg = new FolderBrowserDialog();
-            var path = string.Empty;
             var file = this.txtLyricArtist.Text + " - " + this.txtLyricSong.Text + ".txt";
             // Artist and song may hold characters not allowed in file names; each becomes '_',
             // e.g. "AC/DC - Back.txt" becomes "AC_DC - Back.txt".
@@ -271,12 +270,10 @@ public class Main : Form {
             var result = folderDlg.ShowDialog();
 
             if (result == DialogResult.OK) {
-                path = folderDlg.SelectedPath;
-
                 try {
                     // The writer is opened here, so a folder that can't be written is reported,
                     // and disposed when this block ends, which flushes the file.
-                    using var sw = new StreamWriter(path + "/" + file);
+                    using var sw = new StreamWriter(folderDlg.SelectedPath + "/" + file);
                     sw.Write(this.txtLyricText.Text.Trim());
                 } catch (Exception ex) {
                     var bug = new BugHandler(ex);
