@@ -9,7 +9,7 @@ using Xunit;
 namespace ChartLyrics.Tests;
 
 /// <summary>
-/// Jobs of the main window that need no lyric service; here it is not running.
+/// Tests of the main window that need no lyric service; here it is not running.
 /// </summary>
 public class MainWindowTests {
     [Fact]

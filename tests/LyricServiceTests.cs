@@ -12,9 +12,9 @@ using Xunit;
 namespace ChartLyrics.Tests;
 
 /// <summary>
-/// Jobs that call the lyric service; each test has a fresh stand-in running.
+/// Tests that call the lyric service; each test has a fresh stand-in running.
 /// </summary>
-public class LyricJobTests : LyricService {
+public class LyricServiceTests : LyricService {
     private static Main Search(string artist, string song) {
         var main = Ui.Open();
         main.Get<TextBox>("txtArtist").Text = artist;
